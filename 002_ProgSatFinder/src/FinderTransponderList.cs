@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using BaseTypes;
-using GlobalResources;
+using static ProgSatFinder.GlobalResources;
 using System.Windows.Forms;
 using ProgDvbNet.bc;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using BaseTypes;
-using GlobalResources;
+using static ProgSatFinder.GlobalResources;
 
 namespace ProgSatFinder
 {

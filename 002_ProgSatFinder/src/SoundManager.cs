@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Media;
-using GlobalResources;
+using static ProgSatFinder.GlobalResources;
 using System.IO;
 using System.Windows.Forms;
 

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace ProgSatFinder
+{
+    // PLACEHOLDER, to be written.
+    public partial class CalculatorForm : Form
+    {
+    }
+}
