@@ -130,7 +130,7 @@ namespace ProgSatFinder
         private System.Windows.Forms.LinkLabel linkLabel1;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label ProgDvbCaption;
-        private System.Windows.Forms.ProgressBar progressBar1;
+        protected System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.LinkLabel linkLabel3;
 
     }
