@@ -124,9 +124,12 @@ namespace BaseTypes
             return name;
         }
 
+        static readonly string[] m_Pilots = { "No", "Yes", "Automatic" };
+
         public static string PilotAsString(EPilotValues pilot)
         {
-            return pilot.ToString();
+            int i = (int)pilot;
+            return (i >= 0 && i < m_Pilots.Length) ? m_Pilots[i] : pilot.ToString();
         }
 
         public static string RollOffAsString(ERollOffValues rollOff)

@@ -81,7 +81,7 @@ namespace ProgSatFinder
                     {
                         // Extracts only the first entry, and only when the .cdt is missing or
                         // older than that entry.
-                        if(!File.Exists(cdt_path) || (e.LastModified > File.GetLastAccessTime(path + ".cdt")))
+                        if(!File.Exists(cdt_path) || (e.LastModified > File.GetLastWriteTime(path + ".cdt")))
                         {
                             string dir = Path.GetDirectoryName(path);
                             e.Extract(dir, ExtractExistingFileAction.OverwriteSilently);

@@ -71,9 +71,8 @@ namespace ProgSatFinder
                 }
                 if (IsSame(i.Longitude, Longitude) && IsSame(i.Latitide, Latitide))
                 {
-                    // Index of the last added country, which is the matching city's country only
-                    // when it first appears on that line.
-                    set_selected = cb.Items.Count-1;
+                    // Index of the matching city's own country.
+                    set_selected = names.IndexOf(i.Country);
                 }
             }
             if (cb.Items.Count > 0) cb.SelectedIndex = set_selected;

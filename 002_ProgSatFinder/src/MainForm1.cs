@@ -651,9 +651,9 @@ namespace ProgSatFinder
 
             foreach (EPilotValues pv in System.Enum.GetValues(typeof(EPilotValues)))
             {
-                // Compares against the enum name, while the combo box holds Values.PilotAsString
-                // text. When nothing matches, Off is returned.
-                if (pilot == pv.ToString())
+                // Compares against the Values.PilotAsString text that the combo box holds. When
+                // nothing matches, Off is returned.
+                if (pilot == Values.PilotAsString(pv))
                 {
                     return pv;
                 }
