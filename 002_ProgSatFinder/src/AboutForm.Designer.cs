@@ -7,20 +7,11 @@ namespace ProgSatFinder
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutForm));
             this.CloseButton1 = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // 
-            // progressBar1
-            // 
             this.progressBar1.Visible = false;
-            // 
-            // CloseButton1
-            // 
             this.CloseButton1.DialogResult = System.Windows.Forms.DialogResult.OK;
             resources.ApplyResources(this.CloseButton1, "CloseButton1");
             this.CloseButton1.Name = "CloseButton1";
             this.CloseButton1.UseVisualStyleBackColor = true;
-            // 
-            // AboutForm
-            // 
             resources.ApplyResources(this, "$this");
             this.AcceptButton = this.CloseButton1;
             this.CancelButton = this.CloseButton1;
