@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ProgSatFinder.Tests
+{
+    /// <summary>
+    /// Runs the program's forms on one UI thread, as the program does, and reads what the tuner
+    /// stand-in was sent from its command log.
+    /// </summary>
+    static class Harness
+    {
+        static readonly Control s_Ui;
+        public static readonly string Root = Path.GetDirectoryName(typeof(MainForm1).Assembly.Location);
+        public static readonly string Ini = Path.Combine(Root, "ProgSatFinder.ini");
+        public static readonly string Log = Path.Combine(Root, "Logs", "engine.log");
+
+        static Harness()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Control ui = null;
+            Thread t = new Thread(() =>
+            {
+                ui = new Control();
+                ui.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            ready.WaitOne();
+            s_Ui = ui;
+        }
+
+        public static T Ui<T>(Func<T> f)
+        {
+            return (T)s_Ui.Invoke(f);
+        }
+
+        public static void Ui(Action a)
+        {
+            s_Ui.Invoke(a);
+        }
+
+        /// <summary>For what opens a modal window: returns at once.</summary>
+        public static void UiLater(Action a)
+        {
+            s_Ui.BeginInvoke(a);
+        }
+
+        public static bool WaitFor(Func<bool> condition, int ms = 8000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!Ui(condition))
+            {
+                if (DateTime.Now > end) return false;
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        /// <summary>The open form of that type, once it is shown.</summary>
+        public static T Opened<T>() where T : Form
+        {
+            T form = null;
+            Assert.True(WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null), typeof(T).Name + " did not open");
+            return form;
+        }
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
+        }
+
+        /// <summary>
+        /// A fresh start: an ini of the given lines with the command log on, no log, the shipped
+        /// signal, then the main window shown.
+        /// </summary>
+        public static MainForm1 Start(params string[] ini)
+        {
+            Reset(ini);
+            return Ui(() =>
+            {
+                MainForm1 f = new MainForm1();
+                f.Show();
+                return f;
+            });
+        }
+
+        public static void Reset(params string[] ini)
+        {
+            File.WriteAllLines(Ini, new[] { "[Debug]", "EnableLogs=1", "[Params]" }.Concat(ini));
+            if (File.Exists(Log)) File.Delete(Log);
+            SetSignal(78, 65);
+            MyOptions.ResetDeviceID();
+        }
+
+        public static void SetSignal(int level, int quality)
+        {
+            File.WriteAllLines(Path.Combine(Root, "Signal.ini"), new[] { "[Signal]", "Level=" + level, "Quality=" + quality });
+        }
+
+        public static void Close(Form f)
+        {
+            Ui(() => f.Close());
+        }
+
+        /// <summary>The last log line of a command, with the log's time stamp cut off.</summary>
+        public static string Last(string command)
+        {
+            string line = File.Exists(Log) ? File.ReadAllLines(Log).LastOrDefault(l => l.Contains(" " + command)) : null;
+            return line == null ? "" : line.Substring(line.IndexOf(command));
+        }
+    }
+}
