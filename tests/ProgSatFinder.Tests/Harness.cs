@@ -74,6 +74,16 @@ namespace ProgSatFinder.Tests
             return form;
         }
 
+        /// <summary>The text of the open message box with that caption (Mono's message box form).</summary>
+        public static string MessageBoxText(string caption, bool close = true)
+        {
+            Form box = null;
+            Assert.True(WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == caption && f.Visible)) != null), "no message box " + caption);
+            string text = Ui(() => Get<string>(box, "msgbox_text"));
+            if (close) Close(box);
+            return text;
+        }
+
         public static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);

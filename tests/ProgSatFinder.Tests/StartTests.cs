@@ -23,5 +23,36 @@ namespace ProgSatFinder.Tests
                 Close(f);
             }
         }
+
+        [Fact]
+        public void CableTunerShowsOnlyTheMultiplexTab()
+        {
+            MainForm1 f = Start("DeviceSubID=1");
+            try
+            {
+                Assert.Equal(new[] { "TerristeralTabPage1" },
+                    Ui(() => Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Name).ToArray()));
+                Assert.False(Ui(() => Get<Button>(f, "CanculatorButton1").Visible));
+            }
+            finally
+            {
+                Close(f);
+            }
+        }
+
+        [Fact]
+        public void FailedDeviceStartShowsTheEnginesError()
+        {
+            Reset("DeviceDllID=nosuch");
+            MainForm1 f = null;
+            UiLater(() =>
+            {
+                f = new MainForm1();
+                f.Show();
+            });
+            Assert.Contains("\"nosuch\"", MessageBoxText("Error"));
+            Assert.True(WaitFor(() => f != null && f.Visible));
+            Close(f);
+        }
     }
 }
