@@ -23,6 +23,10 @@ namespace ProgSatFinder.Tests
 
         static Harness()
         {
+            // No sound card here, and Mono's PlaySync never returns without one: ALSA's null device.
+            string conf = Path.Combine(Root, "null.asoundrc");
+            File.WriteAllText(conf, "pcm.!default { type null }");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", conf);
             ManualResetEvent ready = new ManualResetEvent(false);
             Control ui = null;
             Thread t = new Thread(() =>

@@ -12,14 +12,6 @@ namespace ProgSatFinder.Tests
 {
     public class SignalTests
     {
-        static SignalTests()
-        {
-            // No sound card here, and Mono's PlaySync never returns without one: ALSA's null device.
-            string conf = Path.Combine(Root, "null.asoundrc");
-            File.WriteAllText(conf, "pcm.!default { type null }");
-            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", conf);
-        }
-
         static string Text(Form f, string label)
         {
             return Get<Control>(f, label).Text;
