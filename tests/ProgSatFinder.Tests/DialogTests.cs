@@ -9,14 +9,9 @@ namespace ProgSatFinder.Tests
 {
     public class DialogTests
     {
-        static T Find<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
         static void Pick(Form f, string combo, string text)
         {
-            ComboBox cb = Find<ComboBox>(f, combo);
+            ComboBox cb = Get<ComboBox>(f, combo);
             cb.SelectedIndex = cb.Items.Cast<string>().ToList().FindIndex(s => s.Contains(text));
         }
 
@@ -28,12 +23,12 @@ namespace ProgSatFinder.Tests
 
         static string[] Angles(Form c)
         {
-            return Ui(() => new[] { "AzimuthLabel1", "ElevationLabel1", "SkewLabel1" }.Select(n => Find<Label>(c, n).Text).ToArray());
+            return Ui(() => new[] { "AzimuthLabel1", "ElevationLabel1", "SkewLabel1" }.Select(n => Get<Label>(c, n).Text).ToArray());
         }
 
         static string Site(Form f)
         {
-            return string.Join(" ", new[] { "CountryComboBox1", "CityListComboBox1", "LatitideTextBox", "LongitudeTextBox" }.Select(n => Find<Control>(f, n).Text));
+            return string.Join(" ", new[] { "CountryComboBox1", "CityListComboBox1", "LatitideTextBox", "LongitudeTextBox" }.Select(n => Get<Control>(f, n).Text));
         }
 
         [Fact]
@@ -42,7 +37,7 @@ namespace ProgSatFinder.Tests
             MainForm1 f = Start("Latitide=504500", "Longitude=305200");
             try
             {
-                UiLater(() => Find<Button>(f, "CanculatorButton1").PerformClick());
+                UiLater(() => Get<Button>(f, "CanculatorButton1").PerformClick());
                 CalculatorForm c = Opened<CalculatorForm>();
                 Assert.Equal(new[] { "Azimuth (from true north): 202.3°", "Elevation: 29.9°", "LNB skew: 14.0°" }, Angles(c));
                 Ui(() => Pick(c, "SatelliteComboBox1", "61.0° W"));
@@ -56,18 +51,18 @@ namespace ProgSatFinder.Tests
                 // Typed, near London: the boxes keep the typed value.
                 Ui(() =>
                 {
-                    Find<TextBox>(c, "LatitideTextBox1").Text = "51.55";
-                    Find<Button>(c, "OKButton1").PerformClick();
+                    Get<TextBox>(c, "LatitideTextBox1").Text = "51.55";
+                    Get<Button>(c, "OKButton1").PerformClick();
                 });
                 Assert.True(WaitFor(() => Site(f) == "United Kingdom London 51.55 -0.13"));
 
-                UiLater(() => Find<Button>(f, "CanculatorButton1").PerformClick());
+                UiLater(() => Get<Button>(f, "CanculatorButton1").PerformClick());
                 c = Opened<CalculatorForm>();
-                Assert.StartsWith(" 28.2° E", Ui(() => Find<ComboBox>(c, "SatelliteComboBox1").Text));
+                Assert.StartsWith(" 28.2° E", Ui(() => Get<ComboBox>(c, "SatelliteComboBox1").Text));
                 Ui(() =>
                 {
                     Pick(c, "CountryComboBox1", "France");
-                    Find<Button>(c, "CancelButton1").PerformClick();
+                    Get<Button>(c, "CancelButton1").PerformClick();
                 });
                 Assert.True(WaitFor(() => c.IsDisposed));
                 Assert.Equal("United Kingdom London 51.55 -0.13", Ui(() => Site(f)));
@@ -80,9 +75,9 @@ namespace ProgSatFinder.Tests
 
         static OptionsForm OpenOptions(MainForm1 f)
         {
-            UiLater(() => Find<Button>(f, "OptionsButton1").PerformClick());
+            UiLater(() => Get<Button>(f, "OptionsButton1").PerformClick());
             OptionsForm o = Opened<OptionsForm>();
-            Assert.True(WaitFor(() => Find<ComboBox>(o, "LanguageComboBox1").SelectedIndex == 0));
+            Assert.True(WaitFor(() => Get<ComboBox>(o, "LanguageComboBox1").SelectedIndex == 0));
             return o;
         }
 
@@ -94,19 +89,19 @@ namespace ProgSatFinder.Tests
             {
                 OptionsForm o = OpenOptions(f);
                 Assert.Equal("DVB-S tuner|DVB-C tuner|DVB-T tuner DVB-S tuner Module: bda Version: 1.02 English (Default)", Ui(() =>
-                    string.Join("|", Find<ComboBox>(o, "DeviceComboBox1").Items.Cast<string>()) + " " +
-                    string.Join(" ", new[] { "DeviceComboBox1", "ModuleNameLabel", "VersionLabel1" }.Select(n => Find<Control>(o, n).Text)) + " " +
-                    string.Join("|", Find<ComboBox>(o, "LanguageComboBox1").Items.Cast<string>())));
-                UiLater(() => Find<Button>(o, "PropertiesButton1").PerformClick());
+                    string.Join("|", Get<ComboBox>(o, "DeviceComboBox1").Items.Cast<string>()) + " " +
+                    string.Join(" ", new[] { "DeviceComboBox1", "ModuleNameLabel", "VersionLabel1" }.Select(n => Get<Control>(o, n).Text)) + " " +
+                    string.Join("|", Get<ComboBox>(o, "LanguageComboBox1").Items.Cast<string>())));
+                UiLater(() => Get<Button>(o, "PropertiesButton1").PerformClick());
                 Assert.Equal("Name: DVB-S tuner\nModule: bda\nVersion: 1.02", MessageBoxText("DVB-S tuner"));
                 Ui(() =>
                 {
-                    Find<ComboBox>(o, "DeviceComboBox1").SelectedIndex = 1;
-                    Find<TextBox>(o, "IntervalTextBox1").Text = "250";
-                    Find<CheckBox>(o, "RefreshChannelCheckBox1").Checked = true;
-                    Find<Button>(o, "OKButton1").PerformClick();
+                    Get<ComboBox>(o, "DeviceComboBox1").SelectedIndex = 1;
+                    Get<TextBox>(o, "IntervalTextBox1").Text = "250";
+                    Get<CheckBox>(o, "RefreshChannelCheckBox1").Checked = true;
+                    Get<Button>(o, "OKButton1").PerformClick();
                 });
-                Assert.True(WaitFor(() => string.Join(",", Find<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Name)) == "TerristeralTabPage1"));
+                Assert.True(WaitFor(() => string.Join(",", Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Name)) == "TerristeralTabPage1"));
                 Assert.Equal(250, Ui(() => Get<Timer>(f, "timer1").Interval));
                 Assert.Equal(250, MyOptions._m.m_IntervalMs);
                 CIniFile ini = new CIniFile(Ini);
@@ -114,9 +109,9 @@ namespace ProgSatFinder.Tests
 
                 o = OpenOptions(f);
                 Assert.Equal("DVB-C tuner Version: 2.05 250 True", Ui(() =>
-                    string.Join(" ", new[] { "DeviceComboBox1", "VersionLabel1", "IntervalTextBox1" }.Select(n => Find<Control>(o, n).Text)) + " " +
-                    Find<CheckBox>(o, "RefreshChannelCheckBox1").Checked));
-                Ui(() => Find<Button>(o, "CancelButton2").PerformClick());
+                    string.Join(" ", new[] { "DeviceComboBox1", "VersionLabel1", "IntervalTextBox1" }.Select(n => Get<Control>(o, n).Text)) + " " +
+                    Get<CheckBox>(o, "RefreshChannelCheckBox1").Checked));
+                Ui(() => Get<Button>(o, "CancelButton2").PerformClick());
             }
             finally
             {
@@ -130,14 +125,14 @@ namespace ProgSatFinder.Tests
             MainForm1 f = Start();
             try
             {
-                UiLater(() => Click(Find<LinkLabel>(f, "AboutLinkLabel1")));
+                UiLater(() => Click(Get<LinkLabel>(f, "AboutLinkLabel1")));
                 AboutForm a = Opened<AboutForm>();
-                Assert.True(WaitFor(() => Find<Label>(a, "VersionLabel").Text == "Version " + GlobalResources.GetProgDvbInterfaceVersion()));
+                Assert.True(WaitFor(() => Get<Label>(a, "VersionLabel").Text == "Version " + GlobalResources.GetProgDvbInterfaceVersion()));
                 // No browser or opener here: each link's Process.Start fails, and the handler keeps it quiet.
                 Ui(() =>
                 {
-                    foreach (string n in new[] { "linkLabel1", "linkLabel2", "linkLabel3" }) Click(Find<LinkLabel>(a, n));
-                    Find<Button>(a, "CloseButton1").PerformClick();
+                    foreach (string n in new[] { "linkLabel1", "linkLabel2", "linkLabel3" }) Click(Get<LinkLabel>(a, n));
+                    Get<Button>(a, "CloseButton1").PerformClick();
                 });
                 Assert.True(WaitFor(() => !Application.OpenForms.OfType<AboutForm>().Any()));
             }

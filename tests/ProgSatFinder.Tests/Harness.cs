@@ -88,9 +88,13 @@ namespace ProgSatFinder.Tests
             return text;
         }
 
+        /// <summary>A field of the object's type or of a base type (AboutForm's labels are SplashForm's).</summary>
         public static T Get<T>(object o, string field)
         {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
+            Type t = o.GetType();
+            FieldInfo f;
+            while ((f = t.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)) == null) t = t.BaseType;
+            return (T)f.GetValue(o);
         }
 
         /// <summary>
@@ -131,6 +135,18 @@ namespace ProgSatFinder.Tests
         {
             string line = File.Exists(Log) ? File.ReadAllLines(Log).LastOrDefault(l => l.Contains(" " + command)) : null;
             return line == null ? "" : line.Substring(line.IndexOf(command));
+        }
+
+        /// <summary>The log lines of those commands, in the order sent, time stamps cut off.</summary>
+        public static string[] Sent(params string[] commands)
+        {
+            return File.ReadAllLines(Log).Select(l => l.Substring(l.IndexOf(' ', l.IndexOf(' ') + 1) + 1))
+                .Where(l => commands.Any(c => l.StartsWith(c + " "))).ToArray();
+        }
+
+        public static void Pick(ComboBox cb, string item)
+        {
+            cb.SelectedIndex = cb.Items.IndexOf(item);
         }
     }
 }

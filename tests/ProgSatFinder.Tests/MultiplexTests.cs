@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BaseTypes;
 using Xunit;
 using static ProgSatFinder.Tests.Harness;
-using static ProgSatFinder.Tests.Tests2;
 
 namespace ProgSatFinder.Tests
 {

@@ -3,26 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static ProgSatFinder.Tests.Harness;
-using static ProgSatFinder.Tests.Tests2;
 
 namespace ProgSatFinder.Tests
 {
-    /// <summary>Helpers of the tests2 files.</summary>
-    static class Tests2
-    {
-        /// <summary>The log lines of those commands, in the order sent, time stamps cut off.</summary>
-        public static string[] Sent(params string[] commands)
-        {
-            return File.ReadAllLines(Log).Select(l => l.Substring(l.IndexOf(' ', l.IndexOf(' ') + 1) + 1))
-                .Where(l => commands.Any(c => l.StartsWith(c + " "))).ToArray();
-        }
-
-        public static void Pick(ComboBox cb, string item)
-        {
-            cb.SelectedIndex = cb.Items.IndexOf(item);
-        }
-    }
-
     public class PositionerTests
     {
         const string InUse = "Diseq_DoCommand DeviceID{m_DllNameID=null m_SubID=0 m_bNetwork=False} ";

@@ -12,16 +12,11 @@ namespace ProgSatFinder.Tests
 {
     public class SettingsTests
     {
-        static T Find<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
         static string State(MainForm1 f)
         {
             return Ui(() => string.Join("|", new[] { "ScanPointsComboBox", "TransponderListComboBox", "TypeComboBox1", "Lof1TextBox", "SwitchTypeComboBox1",
-                "PortComboBox1", "CountryComboBox1", "CityListComboBox1", "LatitideTextBox", "LongitudeTextBox" }.Select(n => Find<Control>(f, n).Text)) +
-                "|" + Find<CheckBox>(f, "PowerCheckBox2").Checked + "|" + Find<RadioButton>(f, "QualityRadioButton1").Checked + "|" +
+                "PortComboBox1", "CountryComboBox1", "CityListComboBox1", "LatitideTextBox", "LongitudeTextBox" }.Select(n => Get<Control>(f, n).Text)) +
+                "|" + Get<CheckBox>(f, "PowerCheckBox2").Checked + "|" + Get<RadioButton>(f, "QualityRadioButton1").Checked + "|" +
                 SoundManager.GetState() + "|" + MyOptions._m.m_LastCalcPosition + "|" + f.Location);
         }
 
@@ -33,16 +28,16 @@ namespace ProgSatFinder.Tests
             {
                 Ui(() =>
                 {
-                    Find<ComboBox>(f, "ScanPointsComboBox").SelectedIndex = 1;
-                    Find<ComboBox>(f, "TransponderListComboBox").SelectedIndex = 2;
-                    Find<ComboBox>(f, "TypeComboBox1").SelectedIndex = 2;
-                    Find<CheckBox>(f, "PowerCheckBox2").Checked = false;
-                    Find<ComboBox>(f, "SwitchTypeComboBox1").SelectedIndex = 2;
-                    Find<ComboBox>(f, "PortComboBox1").SelectedIndex = 3;
-                    Find<Button>(f, "ToneButton1").PerformClick();
-                    Find<RadioButton>(f, "QualityRadioButton1").PerformClick();
-                    Find<TextBox>(f, "LatitideTextBox").Text = "48.14";
-                    Find<TextBox>(f, "LongitudeTextBox").Text = "11.58";
+                    Get<ComboBox>(f, "ScanPointsComboBox").SelectedIndex = 1;
+                    Get<ComboBox>(f, "TransponderListComboBox").SelectedIndex = 2;
+                    Get<ComboBox>(f, "TypeComboBox1").SelectedIndex = 2;
+                    Get<CheckBox>(f, "PowerCheckBox2").Checked = false;
+                    Get<ComboBox>(f, "SwitchTypeComboBox1").SelectedIndex = 2;
+                    Get<ComboBox>(f, "PortComboBox1").SelectedIndex = 3;
+                    Get<Button>(f, "ToneButton1").PerformClick();
+                    Get<RadioButton>(f, "QualityRadioButton1").PerformClick();
+                    Get<TextBox>(f, "LatitideTextBox").Text = "48.14";
+                    Get<TextBox>(f, "LongitudeTextBox").Text = "11.58";
                     // As the calculator's OK leaves it.
                     MyOptions._m.m_LastCalcPosition = 282;
                     f.Location = new Point(120, 90);
