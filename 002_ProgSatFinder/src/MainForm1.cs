@@ -157,7 +157,8 @@ namespace ProgSatFinder
             {
                 // No Clear here. Items follow enum order, and modulation is looked up by its
                 // display string, not by index.
-                GetModulationCB().Items.Add(Values.ModulationAsString(mv, true));
+                QamComboBox.Items.Add(Values.ModulationAsString(mv, true));
+                MultiplexModulationComboBox.Items.Add(Values.ModulationAsString(mv, true));
             }
 
             // Init PilotComboBox
@@ -254,9 +255,6 @@ namespace ProgSatFinder
 
             #endregion
 
-            SetTransponderParams(MyOptions._m.m_Transponder);
-            m_cntInterfaceUpdating--;
-
             bool isSatelliteType = type == BaseTypes.ETunerTypes.SATELLITE;
 
             CanculatorButton1.Visible = isSatelliteType;
@@ -282,6 +280,10 @@ namespace ProgSatFinder
                     tabControl1.TabPages.Insert(0, m_TabPagesCopy[m_TabPagesCopy.Count - 1]);
                 }
             }
+
+            // Written once the pages for the type stand, so the stored tuning goes into the page shown.
+            SetTransponderParams(MyOptions._m.m_Transponder);
+            m_cntInterfaceUpdating--;
         }
 
         #endregion

@@ -96,7 +96,7 @@ namespace ProgSatFinder.Tests
                 Assert.Equal("Name: DVB-S tuner\nModule: bda\nVersion: 1.02", MessageBoxText("DVB-S tuner"));
                 Ui(() =>
                 {
-                    Get<ComboBox>(o, "DeviceComboBox1").SelectedIndex = 1;
+                    Get<ComboBox>(o, "DeviceComboBox1").SelectedIndex = 2;
                     Get<TextBox>(o, "IntervalTextBox1").Text = "250";
                     Get<CheckBox>(o, "RefreshChannelCheckBox1").Checked = true;
                     Get<Button>(o, "OKButton1").PerformClick();
@@ -104,11 +104,19 @@ namespace ProgSatFinder.Tests
                 Assert.True(WaitFor(() => string.Join(",", Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Name)) == "TerristeralTabPage1"));
                 Assert.Equal(250, Ui(() => Get<Timer>(f, "timer1").Interval));
                 Assert.Equal(250, MyOptions._m.m_IntervalMs);
+                // The new page is filled as after a restart with that tuner: the list's modulation is sent.
+                Ui(() =>
+                {
+                    Pick(f, "MultiplexCountryListComboBox1", "Germany");
+                    Pick(f, "MultiplexCityListcomboBox2", "Berlin");
+                    Pick(f, "MultiplexComboBox7", "506 MHz");
+                });
+                Assert.Contains("Modulation=QAM_64}", Last("SetTransponder2"));
                 CIniFile ini = new CIniFile(Ini);
                 Assert.Equal("1 ", ini.ReadString("Engine", "m_bRefreshChannelForNotNetworkChannel", "") + " " + ini.ReadString("Localization", "CultureInfo", "none"));
 
                 o = OpenOptions(f);
-                Assert.Equal("DVB-C tuner Version: 2.05 250 True", Ui(() =>
+                Assert.Equal("DVB-T tuner Version: 3.10 250 True", Ui(() =>
                     string.Join(" ", new[] { "DeviceComboBox1", "VersionLabel1", "IntervalTextBox1" }.Select(n => Get<Control>(o, n).Text)) + " " +
                     Get<CheckBox>(o, "RefreshChannelCheckBox1").Checked));
                 Ui(() => Get<Button>(o, "CancelButton2").PerformClick());

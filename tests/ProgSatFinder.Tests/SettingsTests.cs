@@ -42,6 +42,13 @@ namespace ProgSatFinder.Tests
                     MyOptions._m.m_LastCalcPosition = 282;
                     f.Location = new Point(120, 90);
                 });
+                UiLater(() => Get<Button>(f, "OptionsButton1").PerformClick());
+                OptionsForm o = Opened<OptionsForm>();
+                Ui(() =>
+                {
+                    o.Location = new Point(300, 200);
+                    o.Close();
+                });
             }
             finally
             {
@@ -59,6 +66,11 @@ namespace ProgSatFinder.Tests
                 Assert.Equal(" 19.2° E : Astra 1|10788 V 22000|C band|5150|DiSEqC 1.0|Port 4 (option B, position B)|" +
                     "Germany|Munich|48.14|11.58|False|True|Tone|282|{X=120,Y=90}", State(f));
                 Assert.Equal("120,90,", new CIniFile(Ini).ReadString("Dialogs", "MainForm1", "").Substring(0, 7));
+                // A dialog opens where it was left, not centred on the main window.
+                UiLater(() => Get<Button>(f, "OptionsButton1").PerformClick());
+                OptionsForm o = Opened<OptionsForm>();
+                Assert.Equal(new Point(300, 200), Ui(() => o.Location));
+                Close(o);
             }
             finally
             {
