@@ -73,14 +73,6 @@ namespace ProgSatFinder.Tests
             }
         }
 
-        static OptionsForm OpenOptions(MainForm1 f)
-        {
-            UiLater(() => Get<Button>(f, "OptionsButton1").PerformClick());
-            OptionsForm o = Opened<OptionsForm>();
-            Assert.True(WaitFor(() => Get<ComboBox>(o, "LanguageComboBox1").SelectedIndex == 0));
-            return o;
-        }
-
         [Fact]
         public void OptionsSwitchTheTunerAndKeepInterval()
         {

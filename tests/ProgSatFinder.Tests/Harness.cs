@@ -78,6 +78,15 @@ namespace ProgSatFinder.Tests
             return form;
         }
 
+        /// <summary>Clicks Options and returns the dialog once its lists are filled.</summary>
+        public static OptionsForm OpenOptions(MainForm1 f)
+        {
+            UiLater(() => Get<Button>(f, "OptionsButton1").PerformClick());
+            OptionsForm o = Opened<OptionsForm>();
+            Assert.True(WaitFor(() => Get<ComboBox>(o, "LanguageComboBox1").SelectedIndex == 0));
+            return o;
+        }
+
         /// <summary>The text of the open message box with that caption (Mono's message box form).</summary>
         public static string MessageBoxText(string caption, bool close = true)
         {

@@ -42,8 +42,7 @@ namespace ProgSatFinder.Tests
                     MyOptions._m.m_LastCalcPosition = 282;
                     f.Location = new Point(120, 90);
                 });
-                UiLater(() => Get<Button>(f, "OptionsButton1").PerformClick());
-                OptionsForm o = Opened<OptionsForm>();
+                OptionsForm o = OpenOptions(f);
                 Ui(() =>
                 {
                     o.Location = new Point(300, 200);
@@ -67,8 +66,7 @@ namespace ProgSatFinder.Tests
                     "Germany|Munich|48.14|11.58|False|True|Tone|282|{X=120,Y=90}", State(f));
                 Assert.Equal("120,90,", new CIniFile(Ini).ReadString("Dialogs", "MainForm1", "").Substring(0, 7));
                 // A dialog opens where it was left, not centred on the main window.
-                UiLater(() => Get<Button>(f, "OptionsButton1").PerformClick());
-                OptionsForm o = Opened<OptionsForm>();
+                OptionsForm o = OpenOptions(f);
                 Assert.Equal(new Point(300, 200), Ui(() => o.Location));
                 Close(o);
             }
