@@ -157,6 +157,12 @@ namespace ProgSatFinder
         {
             ProgDvbEngine.Engine.OnAfterScanTransponder = null;
 
+            // A scan that has answered is collected on the timer, from the scanner torn down below.
+            if (m_StopScannerTime != null)
+            {
+                m_StopScannerTime.Stop();
+            }
+
             if (m_Scanner != null)
             {
                 m_Scanner.Terminate();

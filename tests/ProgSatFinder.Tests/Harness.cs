@@ -20,6 +20,7 @@ namespace ProgSatFinder.Tests
         public static readonly string Root = Path.GetDirectoryName(typeof(MainForm1).Assembly.Location);
         public static readonly string Ini = Path.Combine(Root, "ProgSatFinder.ini");
         public static readonly string Log = Path.Combine(Root, "Logs", "engine.log");
+        public static Exception Thrown;
 
         static Harness()
         {
@@ -34,7 +35,12 @@ namespace ProgSatFinder.Tests
                 ui = new Control();
                 ui.CreateControl();
                 ready.Set();
-                Application.Run();
+                for (;;)
+                {
+                    // What escapes the loop (under Mono, a timer tick's exception) is kept for the tests.
+                    try { Application.Run(); }
+                    catch (Exception e) { Thrown = e; }
+                }
             });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
@@ -125,6 +131,7 @@ namespace ProgSatFinder.Tests
         {
             File.WriteAllLines(Ini, new[] { "[Debug]", "EnableLogs=1", "[Params]" }.Concat(ini));
             if (File.Exists(Log)) File.Delete(Log);
+            Thrown = null;
             SetSignal(78, 65);
             MyOptions.ResetDeviceID();
         }

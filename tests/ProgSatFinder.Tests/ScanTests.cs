@@ -49,6 +49,14 @@ namespace ProgSatFinder.Tests
             MainForm1 f = Start();
             try
             {
+                // Closed after the scan has answered, before its channels are collected.
+                UiLater(() => Get<Button>(f, "ScanButton1").PerformClick());
+                ScannerForm s = Opened<ScannerForm>();
+                Assert.True(WaitFor(() => Get<Timer>(s, "m_StopScannerTime") != null, 10000));
+                Close(s);
+                Assert.True(WaitFor(() => s.IsDisposed));
+                System.Threading.Thread.Sleep(1500);
+                Assert.Null(Thrown);
                 Assert.Equal(new[] { " 13.0° E : Hot Bird*", "Alpha News 1", "Alpha Movies 1", "Alpha Sport 2", "Alpha Radio 3" }, Scan(f));
                 // Not in the base: named from the delivery system, without the *.
                 Ui(() => Pick(Get<ComboBox>(f, "TransponderListComboBox"), "11034 V 27500"));
