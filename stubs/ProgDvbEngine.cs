@@ -180,10 +180,12 @@ namespace ProgDvbEngine
             return m_Devices.FirstOrDefault(d => device.IsEmpty() ? d.m_State == EState.enUse : d.m_ID.m_ID.Equals(device));
         }
 
+        /// <summary>Copies: what each device is at this call.</summary>
         public static void GetList(List<DeviceInfo> list, bool onlyInUse)
         {
             list.Clear();
-            list.AddRange(m_Devices.Where(d => !onlyInUse || d.m_State == EState.enUse));
+            list.AddRange(m_Devices.Where(d => !onlyInUse || d.m_State == EState.enUse).Select(d => new DeviceInfo()
+                { m_ID = d.m_ID, m_DllNameID = d.m_DllNameID, m_State = d.m_State, m_Name2 = d.m_Name2, m_Version = d.m_Version }));
         }
 
         public static void ShowDialog(DeviceID device, IntPtr owner)

@@ -76,19 +76,20 @@ namespace ProgSatFinder
 
                 if (File.Exists(path + ".zip"))
                 {
-                    ZipFile zip = new ZipFile(path + ".zip");
-                    foreach (ZipEntry e in zip.Entries)
+                    using (ZipFile zip = new ZipFile(path + ".zip"))
                     {
-                        // Extracts only the first entry, and only when the .cdt is missing or
-                        // older than that entry.
-                        if(!File.Exists(cdt_path) || (e.LastModified > File.GetLastWriteTime(path + ".cdt")))
+                        foreach (ZipEntry e in zip.Entries)
                         {
-                            string dir = Path.GetDirectoryName(path);
-                            e.Extract(dir, ExtractExistingFileAction.OverwriteSilently);
+                            // Extracts only the first entry, and only when the .cdt is missing or
+                            // older than that entry.
+                            if(!File.Exists(cdt_path) || (e.LastModified > File.GetLastWriteTime(path + ".cdt")))
+                            {
+                                string dir = Path.GetDirectoryName(path);
+                                e.Extract(dir, ExtractExistingFileAction.OverwriteSilently);
+                            }
+                            break;
                         }
-                        break;
                     }
-                    zip.Dispose();
                 }
 
                 if (!File.Exists(cdt_path))

@@ -34,19 +34,21 @@ namespace ProgSatFinder
             string path = GlobalResources.GetMyRootPath() + "CityList.txt";
             if (File.Exists(path))
             {
-                StreamReader sr = new StreamReader(path);
-                while (!sr.EndOfStream)
+                using (StreamReader sr = new StreamReader(path))
                 {
-                    string str = sr.ReadLine();
-                    string[] parts = str.Split('\t');
-                    Item item = new Item();
-                    if (parts.Length >= 4)
+                    while (!sr.EndOfStream)
                     {
-                        item.Country = parts[0];
-                        item.Name = parts[1];
-                        item.Latitide = GlobalResources.SafeToDouble(parts[2]);
-                        item.Longitude = GlobalResources.SafeToDouble(parts[3]);
-                        m_List.Add(item);
+                        string str = sr.ReadLine();
+                        string[] parts = str.Split('\t');
+                        Item item = new Item();
+                        if (parts.Length >= 4)
+                        {
+                            item.Country = parts[0];
+                            item.Name = parts[1];
+                            item.Latitide = GlobalResources.SafeToDouble(parts[2]);
+                            item.Longitude = GlobalResources.SafeToDouble(parts[3]);
+                            m_List.Add(item);
+                        }
                     }
                 }
             }

@@ -50,13 +50,13 @@ namespace ProgSatFinder
         }
         /// <summary>
         /// Forces a tuner lock and a DiSEqC command on every channel change, so switching dish
-        /// settings always takes effect; options are only saved when this was off.
+        /// settings always takes effect; options are only saved when either was off.
         /// </summary>
         public void StartEngine(Form mainForm)
         {
             _MainForm = mainForm;
             COptions options = COptions.Get();
-            if(!options.m_bLockTunerEveryChannelChange)
+            if(!options.m_bLockTunerEveryChannelChange || !options.m_bSendDiseqCommandEveryLock)
             {
                 options.m_bLockTunerEveryChannelChange = true;
                 options.m_bSendDiseqCommandEveryLock = true;

@@ -411,7 +411,10 @@ namespace ProgSatFinder
 
             kreslic.Dispose();
 
+            // The bar drawn before is shown no more, so it is released.
+            Image previous = bp.Image;
             bp.Image = osc;
+            previous.Dispose();
         }
 
         /// <summary>
@@ -738,14 +741,15 @@ namespace ProgSatFinder
 
         private void DvbS2checkBox_CheckedChanged(object sender, EventArgs e)
         {
+            // Roll-off and pilot can be edited only for DVB-S2; this follows the check box also
+            // while the form fills it in.
+            RollOffComboBox1.Enabled = DvbS2checkBox.Checked;
+            PilotComboBox1.Enabled = DvbS2checkBox.Checked;
+
             if (m_cntInterfaceUpdating > 0)
                 return;
 
             m_cntInterfaceUpdating++;
-
-            // Roll-off and pilot can be edited only for DVB-S2.
-            RollOffComboBox1.Enabled = DvbS2checkBox.Checked;
-            PilotComboBox1.Enabled = DvbS2checkBox.Checked;
 
             // The counter stops the modulation handler from feeding the check box back in a loop.
             if (DvbS2checkBox.Checked)

@@ -244,10 +244,9 @@ namespace ProgSatFinder
                 m_IniFile.WriteInt(KEY_NAME_PARAMS, "DiseqSwitchPort", 0);
             }
 
-            // The cast truncates toward zero, so any digits past the fourth decimal place are lost
-            // on each save.
-            m_IniFile.WriteInt(KEY_NAME_PARAMS, "Latitide", (int)(m_Latitide * 10000.0));
-            m_IniFile.WriteInt(KEY_NAME_PARAMS, "Longitude", (int)(m_Longitude * 10000.0));
+            // Rounded to the fourth decimal place, so a value loaded from here is saved unchanged.
+            m_IniFile.WriteInt(KEY_NAME_PARAMS, "Latitide", (int)Math.Round(m_Latitide * 10000.0));
+            m_IniFile.WriteInt(KEY_NAME_PARAMS, "Longitude", (int)Math.Round(m_Longitude * 10000.0));
 
             m_IniFile.WriteInt(KEY_NAME_OPTIONS, "SoundState", (int)m_SoundState);
             // IsLevelMain is not written here; SetIsLevelMain saves it immediately when it

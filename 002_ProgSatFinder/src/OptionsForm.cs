@@ -110,8 +110,9 @@ namespace ProgSatFinder
 			VersionLabel1.Text = string.Format(m_VersionOldCaption, idx >= 0 ? string.Format("{0}.{1:00}", m_DeviceList[idx].m_Version / 100, m_DeviceList[idx].m_Version % 100) : "");
 
 			// Setting SelectedIndex in GetDeviceList also raises this event with a sender, so the
-			// enUse check keeps the device already in use from being restarted.
-			if (idx >= 0 && sender != null && m_DeviceList[idx].m_State != BaseEngine.DeviceInfo.EState.enUse)
+			// check keeps the device already in use from being restarted. The engine is asked each
+			// time, as the list's states date from the dialog's opening.
+			if (idx >= 0 && sender != null && !EngineManager._m.GetNotNetworkDevices().Exists(d => d.m_DllNameID.Equals(m_DeviceList[idx].m_DllNameID)))
 			{
 				// Selected a different tuner from the device list. Use the selected device automatically instead of pressing "start" button.
 				MyOptions._m.m_DeviceDllID = m_DeviceList[idx].m_DllNameID.DllNameID;

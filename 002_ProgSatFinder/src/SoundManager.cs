@@ -179,9 +179,10 @@ namespace ProgSatFinder
                     {
                         // Playback errors, such as a missing file, are swallowed so the loop keeps
                         // running.
-                        SoundPlayer p = new SoundPlayer(path);
-                        p.PlaySync();
-                        p.Dispose();
+                        using (SoundPlayer p = new SoundPlayer(path))
+                        {
+                            p.PlaySync();
+                        }
                     }
                     catch
                     {

@@ -47,7 +47,7 @@ namespace ProgSatFinder
             // treated as a mail address, anything else as a web host.
             if (cmd.IndexOf('@') > 0)
             {
-                cmd = "mailto://" + cmd; // open email
+                cmd = "mailto:" + cmd; // open email
             }
             else
             {

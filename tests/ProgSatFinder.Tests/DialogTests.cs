@@ -86,6 +86,10 @@ namespace ProgSatFinder.Tests
                     string.Join("|", Get<ComboBox>(o, "LanguageComboBox1").Items.Cast<string>())));
                 UiLater(() => Get<Button>(o, "PropertiesButton1").PerformClick());
                 Assert.Equal("Name: DVB-S tuner\nModule: bda\nVersion: 1.02", MessageBoxText("DVB-S tuner"));
+                // Another tuner, then the one in use at the opening again: that one is started again.
+                Ui(() => Get<ComboBox>(o, "DeviceComboBox1").SelectedIndex = 1);
+                Ui(() => Get<ComboBox>(o, "DeviceComboBox1").SelectedIndex = 0);
+                Assert.Contains("SubID=0}]", Last("StartDevices"));
                 Ui(() =>
                 {
                     Get<ComboBox>(o, "DeviceComboBox1").SelectedIndex = 2;
