@@ -61,7 +61,7 @@ namespace ProgSatFinder
                 return;
 
             // Positions above 1800 tenths are west of Greenwich.
-            int pos = FinderTransponderList._m.GetSAtPositionPosition(SatelliteComboBox1.Text);
+            int pos = FinderTransponderList._m.GetSatellitePosition(SatelliteComboBox1.Text);
             double satLongitude = pos > 1800 ? -(3600 - pos) / 10.0 : pos / 10.0;
             double rad = Math.PI / 180;
             double phi = SafeToDouble(LatitideTextBox1.Text) * rad;
@@ -93,7 +93,7 @@ namespace ProgSatFinder
         {
             MyOptions._m.m_Latitide = SafeToDouble(LatitideTextBox1.Text);
             MyOptions._m.m_Longitude = SafeToDouble(LongitudeTextBox1.Text);
-            MyOptions._m.m_LastCalcPosition = FinderTransponderList._m.GetSAtPositionPosition(SatelliteComboBox1.Text);
+            MyOptions._m.m_LastCalcPosition = FinderTransponderList._m.GetSatellitePosition(SatelliteComboBox1.Text);
         }
     }
 }

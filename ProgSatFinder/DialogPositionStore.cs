@@ -20,7 +20,7 @@ namespace ProgSatFinder
         public static void Registration(Form form)
         {
             if (_m == null) _m = new DialogPositionStore();
-            form.Load += _m.OnShown;
+            form.Load += _m.OnLoad;
             form.FormClosing += _m.OnClose;
         }
 
@@ -78,7 +78,7 @@ namespace ProgSatFinder
         /// <summary>
         /// Hooked to Load, so the bounds are applied before the form first appears.
         /// </summary>
-        public void OnShown(object sender, EventArgs e)
+        public void OnLoad(object sender, EventArgs e)
         {
             Form form = (Form)sender;
             string line = MyOptions.m_IniFile.ReadString(KEY_NAME, form.Name, "");

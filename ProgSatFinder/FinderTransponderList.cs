@@ -87,7 +87,7 @@ namespace ProgSatFinder
             }
         }
 
-        public ushort GetSAtPositionPosition(string sat_caption)
+        public ushort GetSatellitePosition(string sat_caption)
         {
             if (!m_Caption2Index.ContainsKey(sat_caption))
             {

@@ -868,7 +868,7 @@ namespace ProgSatFinder
             this.MultiplexCountryListComboBox1.FormattingEnabled = true;
             resources.ApplyResources(this.MultiplexCountryListComboBox1, "MultiplexCountryListComboBox1");
             this.MultiplexCountryListComboBox1.Name = "MultiplexCountryListComboBox1";
-            this.MultiplexCountryListComboBox1.SelectedIndexChanged += new System.EventHandler(this.MultiplexCityListcomboBox2_SelectedIndexChanged);
+            this.MultiplexCountryListComboBox1.SelectedIndexChanged += new System.EventHandler(this.MultiplexCountryListComboBox1_SelectedIndexChanged);
             // 
             // RegionLabel14
             // 
@@ -886,7 +886,7 @@ namespace ProgSatFinder
             this.MultiplexCityListcomboBox2.FormattingEnabled = true;
             resources.ApplyResources(this.MultiplexCityListcomboBox2, "MultiplexCityListcomboBox2");
             this.MultiplexCityListcomboBox2.Name = "MultiplexCityListcomboBox2";
-            this.MultiplexCityListcomboBox2.SelectedIndexChanged += new System.EventHandler(this.MultiplexCityListcomboBox2_SelectedIndexChanged_2);
+            this.MultiplexCityListcomboBox2.SelectedIndexChanged += new System.EventHandler(this.MultiplexCityListcomboBox2_SelectedIndexChanged);
             // 
             // label1
             // 

@@ -250,7 +250,7 @@ namespace ProgSatFinder
                 FinderTransponderList._m.GetSatelliteList(UsalsSatelliteComboBox1, MyOptions._m.m_DiseqItem.m_AngularPositionX10);
 
                 FinderTransponderList._m.GetCountryList2(MultiplexCountryListComboBox1, MyOptions._m.m_LastRegionID);
-                MultiplexCityListcomboBox2_SelectedIndexChanged(null, null);
+                MultiplexCountryListComboBox1_SelectedIndexChanged(null, null);
             }
 
             #endregion
@@ -962,7 +962,7 @@ namespace ProgSatFinder
 
             providerParams.m_DeviceID = MyOptions.GetCurrentDeviceID().m_ID;
             providerParams.m_TunerType = MyOptions.GetCurrentDeviceID().m_TunerType;
-            providerParams.m_AngularPositionX10 = FinderTransponderList._m.GetSAtPositionPosition(ScanPointsComboBox.Text);
+            providerParams.m_AngularPositionX10 = FinderTransponderList._m.GetSatellitePosition(ScanPointsComboBox.Text);
 
             #region Casting switches
 
@@ -1188,7 +1188,7 @@ namespace ProgSatFinder
             // switched off again afterwards.
             ProgDvbEngine.DeviceFunctions.Positioner_SetUsalsSettings(usalsSettings);
 
-            int position = FinderTransponderList._m.GetSAtPositionPosition(UsalsSatelliteComboBox1.Text);
+            int position = FinderTransponderList._m.GetSatellitePosition(UsalsSatelliteComboBox1.Text);
 
             ProgDvbEngine.DeviceFunctions.Diseq_DoCommand(deviceID, ProgDvbEngine.EDiseq12PositionerCmd.GoUsals, position);
 
@@ -1213,10 +1213,9 @@ namespace ProgSatFinder
         #region CableTab
 
         /// <summary>
-        /// Attached to the country combo box. It refills the city list and hides it when there is
-        /// at most one entry.
+        /// Refills the city list and hides it when there is at most one entry.
         /// </summary>
-        private void MultiplexCityListcomboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void MultiplexCountryListComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             FinderTransponderList._m.GetCityList(MultiplexCityListcomboBox2, MultiplexCountryListComboBox1.Text, MyOptions._m.m_LastRegionID);
             if(MultiplexCityListcomboBox2.Items.Count <= 1)
@@ -1231,7 +1230,7 @@ namespace ProgSatFinder
             }
         }
 
-        private void MultiplexCityListcomboBox2_SelectedIndexChanged_2(object sender, EventArgs e)
+        private void MultiplexCityListcomboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
                     // The multiplex list is refilled even while controls are being updated;
                     // retuning happens only outside that state.

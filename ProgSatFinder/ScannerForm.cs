@@ -15,7 +15,7 @@ namespace ProgSatFinder
         /// </summary>
         ProgDvbEngine.CScanner m_Scanner;
         List<Channel> m_ChannelList = new List<Channel>();
-        System.Windows.Forms.Timer m_StopScannerTime;
+        System.Windows.Forms.Timer m_StopScannerTimer;
 
         public ScannerForm()
         {
@@ -64,7 +64,7 @@ namespace ProgSatFinder
         {
             // The callback can arrive more than once; the timer field doubles as the "already
             // handled" flag, so only the first call schedules collection.
-            if (m_StopScannerTime != null)
+            if (m_StopScannerTimer != null)
             {
                 return;
             }
@@ -73,17 +73,17 @@ namespace ProgSatFinder
 
             // Channels are collected one second later on a Forms timer rather than inside the
             // callback.
-            m_StopScannerTime = new System.Windows.Forms.Timer();
-            m_StopScannerTime.Interval = 1000;
-            m_StopScannerTime.Tick += new EventHandler(StopScannerTimer1_Tick);
-            m_StopScannerTime.Start();
+            m_StopScannerTimer = new System.Windows.Forms.Timer();
+            m_StopScannerTimer.Interval = 1000;
+            m_StopScannerTimer.Tick += new EventHandler(StopScannerTimer1_Tick);
+            m_StopScannerTimer.Start();
         }
 
         private void StopScannerTimer1_Tick(object sender, EventArgs e)
         {
-            m_StopScannerTime.Stop();
+            m_StopScannerTimer.Stop();
             // Nulling the field re-arms the guard in OnAfterScanTransponder for the next scan.
-            m_StopScannerTime = null;
+            m_StopScannerTimer = null;
 
             m_ChannelList.Clear();
 
@@ -95,16 +95,16 @@ namespace ProgSatFinder
             // added.
             for (int li = (int)listView1.Items.Count; li < m_ChannelList.Count; li++)
             {
-                Channel Channel = m_ChannelList[li];
-                Channel.m_ID.SetFromChannel(Channel, 0, 0);
-                ListViewItem itemr = listView1.Items.Add(Channel.m_Caption);
-                itemr.SubItems.Add(Channel.m_Caption);
+                Channel channel = m_ChannelList[li];
+                channel.m_ID.SetFromChannel(channel, 0, 0);
+                ListViewItem itemr = listView1.Items.Add(channel.m_Caption);
+                itemr.SubItems.Add(channel.m_Caption);
 
-                int img_id = (int)Channel.GetImageIndex();
+                int img_id = (int)channel.GetImageIndex();
                 itemr.ImageIndex = img_id;
                 itemr.StateImageIndex = img_id;
 
-                itemr.Tag = Channel;
+                itemr.Tag = channel;
             }
 
             if (MyOptions._m.m_DiseqItem.m_TunerType == ETunerTypes.SAT)
@@ -158,9 +158,9 @@ namespace ProgSatFinder
             ProgDvbEngine.Engine.OnAfterScanTransponder = null;
 
             // A scan that has answered is collected on the timer, from the scanner torn down below.
-            if (m_StopScannerTime != null)
+            if (m_StopScannerTimer != null)
             {
-                m_StopScannerTime.Stop();
+                m_StopScannerTimer.Stop();
             }
 
             if (m_Scanner != null)

@@ -52,7 +52,7 @@ namespace ProgSatFinder.Tests
                 // Closed after the scan has answered, before its channels are collected.
                 UiLater(() => Get<Button>(f, "ScanButton1").PerformClick());
                 ScannerForm s = Opened<ScannerForm>();
-                Assert.True(WaitFor(() => Get<Timer>(s, "m_StopScannerTime") != null, 10000));
+                Assert.True(WaitFor(() => Get<Timer>(s, "m_StopScannerTimer") != null, 10000));
                 Close(s);
                 Assert.True(WaitFor(() => s.IsDisposed));
                 System.Threading.Thread.Sleep(1500);
