@@ -104,7 +104,7 @@ namespace ProgSatFinder
                 {
                     // Rebuilds each channel's ID from the channel itself, keeping the stored
                     // position, before sorting on it.
-                    m_Base[i].m_ID.SetFromChannel(m_Base[i], 0, (int)m_Base[i].m_ID.Position);
+                    m_Base[i].m_ID.SetFromChannel(m_Base[i], 0, m_Base[i].m_ID.Position);
                 }
                 Sort(m_Base);
                 int prev_tr_ID = 0;

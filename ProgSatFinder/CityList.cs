@@ -21,7 +21,6 @@ namespace ProgSatFinder
         /// </summary>
         private bool IsSame(double v1, double v2)
         {
-            double d = Math.Abs(v1 - v2);
             return (Math.Abs(v1 - v2) < 0.1);
         }
         private List<Item> m_List = new List<Item>();

@@ -24,8 +24,7 @@ namespace ProgSatFinder
         #region Switch
 
         /// <summary>
-        /// Must match the order of the items added to SwitchTypeComboBox1 and the literal indices
-        /// in SetSwitchType.
+        /// Must match the order of the items added to SwitchTypeComboBox1.
         /// </summary>
         const int Switch_None = 0;
         const int Switch_22Khz = 1;
@@ -1032,19 +1031,19 @@ namespace ProgSatFinder
         /// </summary>
         void SetSwitchType(BaseTypes.EDiseqTypes type, int port)
         {
-            int typei = 0;
+            int typei = Switch_None;
             switch(type)
             {
                 case BaseTypes.EDiseqTypes.DISEQC_1_0:
-                    typei = 2;
+                    typei = Switch_Diseq10;
                     break;
 
                 case BaseTypes.EDiseqTypes.DISEQC_1_1:
-                    typei = 3;
+                    typei = Switch_Diseq11;
                     break;
 
                 case BaseTypes.EDiseqTypes.SW_22KHZ:
-                    typei = 1;
+                    typei = Switch_22Khz;
                     break;
             }
 

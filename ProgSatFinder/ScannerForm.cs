@@ -93,7 +93,7 @@ namespace ProgSatFinder
             listView1.Items.Clear();
             // The list view was just cleared, so li starts at 0 and every scanned channel is
             // added.
-            for (int li = (int)listView1.Items.Count; li < m_ChannelList.Count; li++)
+            for (int li = listView1.Items.Count; li < m_ChannelList.Count; li++)
             {
                 Channel channel = m_ChannelList[li];
                 channel.m_ID.SetFromChannel(channel, 0, 0);
