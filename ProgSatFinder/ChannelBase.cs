@@ -82,7 +82,7 @@ namespace ProgSatFinder
                         {
                             // Extracts only the first entry, and only when the .cdt is missing or
                             // older than that entry.
-                            if(!File.Exists(cdt_path) || (e.LastModified > File.GetLastWriteTime(path + ".cdt")))
+                            if(!File.Exists(cdt_path) || (e.LastModified > File.GetLastWriteTime(cdt_path)))
                             {
                                 string dir = Path.GetDirectoryName(path);
                                 e.Extract(dir, ExtractExistingFileAction.OverwriteSilently);
